@@ -636,6 +636,8 @@ namespace CulminatingAssignment
         {
             string pendantAura = "";
 
+            Console.WriteLine("\r\n" + stories[roomNumber - 1]);
+
             //Asks whether the player picks up the unique item of room 10
             do
             {

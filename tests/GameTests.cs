@@ -64,6 +64,10 @@ namespace CulminatingAssignment.Tests
 
             Assert.Contains("3 torch", output);
 
+            int story = output.IndexOf("You enter the tenth and final room.");
+
+            Assert.InRange(story, 0, output.IndexOf("You see a weird pendant on the floor."));
+
             Assert.Contains("You received the ultimate sword!", output);
 
             Assert.Contains("The ultimate anime god of life and death has been slain!", output);
