@@ -9,25 +9,25 @@ namespace CulminatingAssignment
     class Program
     {
         //Initializing variables
-        private static string[] itemsInventory = new string[10];
+        private static string[] itemsInventory = new string[TOTAL_NUMBER_OF_ROOMS];
 
         /// <summary>
         /// Slot n is the item picked up on entering room n+1. The entry in slot 9 is only ever
         /// placed by Room10(), never by the general room code.
         /// </summary>
-        private static string[] itemList = new string[10];
+        private static string[] itemList = new string[TOTAL_NUMBER_OF_ROOMS];
 
         /// <summary>
         /// Slot n is the item that works in room n+3. Rooms 1 and 2 have no usable item, so room 3
         /// checks slot 0 and room 9 checks slot 6.
         /// </summary>
-        private static string[] itemToBeUsed = new string[10];
+        private static string[] itemToBeUsed = new string[TOTAL_NUMBER_OF_ROOMS];
 
         /// <summary>
         /// Kept in step with itemToBeUsed: slot n is the text shown when itemToBeUsed[n] is used in
         /// room n+3.
         /// </summary>
-        private static string[] itemResult = new string[10];
+        private static string[] itemResult = new string[TOTAL_NUMBER_OF_ROOMS];
 
         private static string itemUsed;
 
@@ -38,7 +38,7 @@ namespace CulminatingAssignment
         /// </summary>
         private static int weapon = 0;
 
-        private static string[] monsterNames = new string[10];
+        private static string[] monsterNames = new string[TOTAL_NUMBER_OF_ROOMS];
 
         const int MAX_HEALTH = 20;
 
@@ -50,7 +50,7 @@ namespace CulminatingAssignment
         /// Reset to MAX_HEALTH at the start of every battle, so damage never carries over between
         /// rooms.
         /// </summary>
-        private static int health = 20;
+        private static int health = MAX_HEALTH;
 
         /// <summary>
         /// Runs from 1 to 11. Winning the room 10 battle pushes it to 11, which ends the loop in
@@ -60,16 +60,16 @@ namespace CulminatingAssignment
 
         const int TOTAL_NUMBER_OF_ROOMS = 10;
 
-        private static string[] stories = new string[10];
+        private static string[] stories = new string[TOTAL_NUMBER_OF_ROOMS];
 
-        private static string[] weaponNames = new string[10];
+        private static string[] weaponNames = new string[TOTAL_NUMBER_OF_ROOMS];
 
         /// <summary>
         /// Every weapon below the last one gives 2 damage per index step, up to 18 for the dagger
         /// of sacrifice. The last value is far above the 999 health of the final boss, so that
         /// weapon wins in one hit.
         /// </summary>
-        private static int[] weaponStats = new int[10];
+        private static int[] weaponStats = new int[TOTAL_NUMBER_OF_ROOMS];
         static void Main(string[] args)//This funciton is the core funciton of the program. It calls all the needed functions then ends the program
         {
             // All tables must be filled before the loop starts, because every room reads them by
@@ -303,7 +303,7 @@ namespace CulminatingAssignment
             {
                 // This grows with the room. For example, room 5 gives 50 health, which takes 5
                 // hits with the warhammer (10) or 25 with the stick (2).
-                monsterHealth = 10 * roomNumber;
+                monsterHealth = BASE_MONSTER_HEALTH * roomNumber;
             }
 
             Console.WriteLine("You have " + health + " health");
