@@ -634,7 +634,7 @@ namespace CulminatingAssignment
         /// </summary>
         private static void Room10()
         {
-            string pendantAura = "";
+            string pendantChoice = "";
 
             Console.WriteLine("\r\n" + stories[roomNumber - 1]);
 
@@ -644,10 +644,10 @@ namespace CulminatingAssignment
                 
                 Console.WriteLine("You see a weird pendant on the floor. You feel it call to you, but it has a strange aura. Do you pick it up?" + "\r\nY/N   ?");
                 // Lowercased so that "Y" and "N" are accepted too.
-                pendantAura = Console.ReadLine().ToLower();
+                pendantChoice = Console.ReadLine().ToLower();
 
                 //If the player selects the pendent
-                if (pendantAura == "y")
+                if (pendantChoice == "y")
                 {
                     Console.WriteLine("You picked up the pendent!");
 
@@ -660,18 +660,18 @@ namespace CulminatingAssignment
                 }
 
                 //If the player leaves the pendent
-                if (pendantAura == "n")
+                if (pendantChoice == "n")
                 {
                     Console.WriteLine("You did not pick up the pendent!");
                 }
 
                 //Any input other than yes or no is rejected
-                if(pendantAura != "n" && pendantAura != "y")
+                if(pendantChoice != "n" && pendantChoice != "y")
                 {
                     Console.WriteLine("That isn't a valid selection!");
                 }
 
-            } while (pendantAura != "n" && pendantAura != "y");//Loop for inputting correct selection
+            } while (pendantChoice != "n" && pendantChoice != "y");//Loop for inputting correct selection
            
             //Summoning prompt is trigger in this loop
             for (int i = 0; i < itemsInventory.Length; i++)
