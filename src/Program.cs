@@ -527,7 +527,7 @@ namespace CulminatingAssignment
 
                                 // Null means the typed name was not in the inventory. In that case
                                 // the item use is not spent and the menu comes back.
-                                if (!(itemUsed == null))
+                                if (itemUsed != null)
                                 {
                                     // RoomChecker reads the static itemUsed, so it has to be
                                     // assigned before this call.
@@ -619,7 +619,7 @@ namespace CulminatingAssignment
 
                     // The new weapon index matches the room number, not the item. For example,
                     // using the rock in room 3 gives index 2, the spiked club with 6 damage.
-                    weapon = roomNumber - 1;                                                       //How Weapons Work
+                    weapon = roomNumber - 1;
                 }
                 else
                 {
